@@ -951,6 +951,7 @@ public void Convert_Data()
 
 	public void The_First_Victory()
 	{
+		Unlock_Achievement("The First Victory");
 	}
 
 
@@ -960,6 +961,7 @@ public void Convert_Data()
 
 	public void Table_Of_Records()
 	{
+		Unlock_Achievement("Table Of Records");
 	}
 
 	public void Professional_Carrier()
@@ -972,6 +974,7 @@ public void Convert_Data()
 
 	public void Photos_Of_The_Garage()
 	{
+		Unlock_Achievement("Photos Of The Garage");
 	}
 
 	public void Advanced_Collector()
@@ -1007,6 +1010,22 @@ public void Convert_Data()
 	}
 
 
+
+	// Awards an id.net achievement to the logged-in player.
+	void Unlock_Achievement(string achievement)
+	{
+		Idnet.I.UnlockAchievement(achievement, (unlockException) =>
+			{
+				if (unlockException == null)
+				{
+					Debug.Log("Achievement unlocked: " + achievement);
+				}
+				else
+				{
+					Debug.LogError("Unlocking achievement failed " + unlockException);
+				}
+			});
+	}
 
 	/// <summary>
 	/// Volume is lowered by 0.01 per step until it reaches 0. Starting from 0.5, that takes about

@@ -53,6 +53,8 @@ public class Start_Controller : MonoBehaviour {
 		// called on null and throws.
 		dont_destroy = GameObject.Find("Dont_destroy").GetComponent<Dont_Destroy>();
 		dont_destroy.music_high_volume();
+		StartCoroutine(Check_avtologin());
+		StartCoroutine(Check_Blacklist());
 	}
 	
 	
