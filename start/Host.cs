@@ -55,6 +55,7 @@ public static class Host
             {
                 case "send":
                     GameObject target = Need(w[1]);
+                    if (!target.activeInHierarchy) throw new ArgumentException("'" + w[1] + "' is not on screen");
                     if (!target.GetComponents<MonoBehaviour>().Any(m => m.GetType().GetMethod(w[2], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null))
                         throw new ArgumentException("no script on '" + w[1] + "' has " + w[2]);
                     if (w.Length > 3) target.SendMessage(w[2], Parse(w[3])); else target.SendMessage(w[2]);
