@@ -59,10 +59,8 @@ public class Break_Zone : MonoBehaviour
         if (myTrigger.gameObject.tag == "Mob4")
         {   myTrigger.gameObject.GetComponent<Mob_AI_Car>().small_Brake = false;
             myTrigger.gameObject.GetComponent<Mob_AI_Car>().brake = false;
-            // This branch zeroes motorTorque rather than brakeTorque, so Mob4's rear brake torque
-            // is left as it was when Gas() runs.
-            myTrigger.gameObject.GetComponent<Mob_AI_Car>().backCol[0].motorTorque = 0f;
-            myTrigger.gameObject.GetComponent<Mob_AI_Car>().backCol[1].motorTorque = 0f;
+            myTrigger.gameObject.GetComponent<Mob_AI_Car>().backCol[0].brakeTorque = 0f;
+            myTrigger.gameObject.GetComponent<Mob_AI_Car>().backCol[1].brakeTorque = 0f;
             myTrigger.gameObject.GetComponent<Mob_AI_Car>().gas = true;
             myTrigger.gameObject.GetComponent<Mob_AI_Car>().Gas(); }
         else

@@ -2,7 +2,8 @@
  * The start program's helpers for building scenes as the engine's scene files would: named
  * objects, the Inspector fields by name, and, once a scene is built, a placeholder child for each
  * GameObject or engine-component field that the scene leaves unassigned (and empty arrays and
- * lists for unassigned ones), as the engine's serializer gives.
+ * lists for unassigned ones), as the engine's serializer gives. Placeholders that hold a component are inactive, so they
+ * show nowhere.
  */
 using System;
 using System.Collections;
@@ -80,7 +81,7 @@ static class Kit
                     else if (t == typeof(GameObject)) f.SetValue(script, Obj(f.Name, go));
                     else if (t == typeof(Transform)) f.SetValue(script, Obj(f.Name, go).transform);
                     else if (typeof(Component).IsAssignableFrom(t) && t.Namespace != null && t.Namespace.StartsWith("UnityEngine"))
-                        f.SetValue(script, Obj(f.Name, go).AddComponent(t));
+                        f.SetValue(script, Obj(f.Name, go, false).AddComponent(t));
                 }
         made.Clear();
     }
