@@ -50,6 +50,7 @@ public class MenuTests
     {
         Play.Start(prepare: () => PlayerPrefs.SetInt("Save_Money", 15));
         Play.Do("wait 1");
+        Assert.InRange(Play.Get<AudioSource>("Dont_destroy").volume, 0.49f, 0.52f);
         Assert.Equal("Coins: 15", Play.Text("Text_Offline_Coins"));
         Assert.Equal("Game stars: 0/72", Play.Text("Text_Offline_Stars"));
 
