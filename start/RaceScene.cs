@@ -23,6 +23,14 @@ public static class RaceScene
         }).ToArray();
     }
 
+    /// <summary>A trigger zone with its script.</summary>
+    static T Trigger<T>(string name) where T : Component
+    {
+        GameObject zone = Obj(name);
+        Add<Collider>(zone).isTrigger = true;
+        return Add<T>(zone);
+    }
+
     static Sounds CarSounds(GameObject car)
     {
         var sounds = Add<Sounds>(car);
@@ -160,19 +168,15 @@ public static class RaceScene
             mob.points = points;
             mob.max_engine_power = 400;
         }
-        GameObject waypoint = Obj("WayPoint_Mob_1");
-        Add<Collider>(waypoint).isTrigger = true;
-        var advance = Add<WayPoint_Trigger>(waypoint);
+        var advance = Trigger<WayPoint_Trigger>("WayPoint_Mob_1");
         advance.for_mob1 = advance.for_mob2 = advance.for_mob3 = advance.for_mob4 = true;
-        Add<Collider>(Obj("Break_Zone")).isTrigger = true;
-        Add<Break_Zone>(Engine.FindAny("Break_Zone"));
+        Trigger<Break_Zone>("Break_Zone");
 
         GameObject nav = Obj("Mob_Car_Nav", null, true, "Mob");
         Add<Collider>(nav);
         Add<NavMeshAgent>(nav);
         Add<Mob_Car>(nav).point = points;
-        Add<Collider>(Obj("Trigger_Point_1")).isTrigger = true;
-        Add<Trigger_Point>(Engine.FindAny("Trigger_Point_1"));
+        Trigger<Trigger_Point>("Trigger_Point_1");
 
         // The start: the chosen car, then the light.
         var svetofor = Add<Svetofor>(Obj("Svetofor"));
@@ -226,15 +230,11 @@ public static class RaceScene
         results.award1 = 300; results.award2 = 200; results.award3 = 100;
         Panel_Chouse_Car finish_cars = CarRow("Finish", finish_panel);
 
-        GameObject finish_point = Obj("Finish_Point");
-        finish_point.transform.position = new Vector3(0, 0, 500);
-        Add<Collider>(finish_point).isTrigger = true;
-        var finish = Add<Finish_Point>(finish_point);
+        var finish = Trigger<Finish_Point>("Finish_Point");
+        finish.transform.position = new Vector3(0, 0, 500);
         finish.panel_finish = finish_panel;
         results.finish_point = finish;
-        GameObject finish_line = Obj("Finish_Line");
-        Add<Collider>(finish_line).isTrigger = true;
-        var line = Add<Finish>(finish_line);
+        var line = Trigger<Finish>("Finish_Line");
         line.panel_fisish = finish_panel;
         line.panel_chouse_car = finish_cars;
         line.canvas_ui_player = hud;
@@ -265,12 +265,9 @@ public static class RaceScene
             Add<Collider>(coin).isTrigger = true;
             Add<Coint>(coin).sound_money = sound_money;
         }
-        Add<Collider>(Obj("Bonus_Speed")).isTrigger = true;
-        Add<Bonus_speed>(Engine.FindAny("Bonus_Speed"));
-        Add<Collider>(Obj("Jump_Platform")).isTrigger = true;
-        Add<Jump_Platform>(Engine.FindAny("Jump_Platform"));
-        Add<Collider>(Obj("Dirt_Zone")).isTrigger = true;
-        Add<Dirt_Trigger>(Engine.FindAny("Dirt_Zone"));
+        Trigger<Bonus_speed>("Bonus_Speed");
+        Trigger<Jump_Platform>("Jump_Platform");
+        Trigger<Dirt_Trigger>("Dirt_Zone");
 
         GameObject path = Obj("Path");
         Add<Path_Waypoints>(path).lineColor = new Color(1, 0, 0, 1);

@@ -22,12 +22,12 @@ public class GarageTests
             PlayerPrefs.SetInt("Save_car1_modul_Handling", 2);
             PlayerPrefs.SetInt("Save_car1_color", 3);
         });
-        Assert.True(Engine.FindAny("Image_Closed_Car2").activeSelf);
-        Assert.False(Engine.FindAny("Image_Closed_Car3").activeSelf);
+        Assert.True(Play.Active("Image_Closed_Car2"));
+        Assert.False(Play.Active("Image_Closed_Car3"));
         Assert.Equal("max", Play.Text("Car1_Torque_Buy"));
         Assert.Equal("buy", Play.Text("Car1_Speed_Buy"));
-        Assert.True(Engine.FindAny("Car1_Wheels2_1").activeSelf);
-        Assert.False(Engine.FindAny("Car1_Wheels0_1").activeSelf);
+        Assert.True(Play.Active("Car1_Wheels2_1"));
+        Assert.False(Play.Active("Car1_Wheels0_1"));
         Assert.Equal("car1_paint3", Paint(1));
         Assert.Equal("3/3", Play.Text("Car1_Torque_Level"));
         Assert.Equal("HUNTER", Play.Text("Text_Car_Name"));
@@ -38,12 +38,12 @@ public class GarageTests
     {
         Garage(0, () => PlayerPrefs.SetInt("Save_buy_car3", 1));
         Play.Do("send Canvas_Garage Button_Car2");
-        Assert.True(Engine.FindAny("Panel_Car2_Not_Buy").activeSelf);
-        Assert.True(Engine.FindAny("Car2").activeSelf);
-        Assert.False(Engine.FindAny("Car1").activeSelf);
+        Assert.True(Play.Active("Panel_Car2_Not_Buy"));
+        Assert.True(Play.Active("Car2"));
+        Assert.False(Play.Active("Car1"));
         Assert.Equal(1, Play.State.now_car);
         Play.Do("send Canvas_Garage Button_Car3");
-        Assert.True(Engine.FindAny("Panel_Car3").activeSelf);
+        Assert.True(Play.Active("Panel_Car3"));
         Assert.Equal(3, Play.State.now_car);
     }
 
@@ -58,8 +58,8 @@ public class GarageTests
         Assert.Equal(new[] { 1, 1, 0 }, new[] { state._bool_car2, state._bool_car3, state._bool_car4 });
         Assert.Equal(3999, state.money);
         Assert.Equal(3, state.now_car);
-        Assert.False(Engine.FindAny("Image_Closed_Car2").activeSelf);
-        Assert.True(Engine.FindAny("Image_Closed_Car4").activeSelf);
+        Assert.False(Play.Active("Image_Closed_Car2"));
+        Assert.True(Play.Active("Image_Closed_Car4"));
         Assert.Equal(1, state.levels_open_car2);
         Assert.Equal("3999", Play.Text("Text_Money"));
     }
@@ -79,7 +79,7 @@ public class GarageTests
         Assert.Equal((3, 0, 65), (state.car1_now_speed_modul, state.money, state.car1_max_speed));
         Assert.Equal("max", Play.Text("Car1_Speed_Buy"));
         Assert.Equal("3/3", Play.Text("Car1_Speed_Level"));
-        Assert.False(Engine.FindAny("Panel_Info_Car").activeSelf);
+        Assert.False(Play.Active("Panel_Info_Car"));
 
         Play.Do("send Canvas_Garage Buy_Modul1_Car1_Speed", "send Canvas_Garage Buy_Modul1_Car1_Torque", "send Canvas_Garage Buy_Modul1_Car1_Handling");
         Assert.Equal((0, 0, 3), (state.car1_now_engine_power_modul, state.car1_now_extremum_value_modul, state.car1_now_speed_modul));
@@ -108,13 +108,13 @@ public class GarageTests
         Play.Do("send Canvas_Garage Enter_Car2_For_Info");
         Assert.Contains("45 km/h", Play.Text("Text_Info_Car"));
         Play.Do("send Canvas_Garage Exit_Cars_For_Info", "send Canvas_Garage Enter_ScreenShoot");
-        Assert.False(Engine.FindAny("Panel_Info_Car").activeSelf);
-        Assert.False(Engine.FindAny("Garage_Buttons").activeSelf);
+        Assert.False(Play.Active("Panel_Info_Car"));
+        Assert.False(Play.Active("Garage_Buttons"));
         Play.Do("send Canvas_Garage Exit_ScreenShoot", "send Canvas_Garage Button_Back_Chouse_Level");
-        Assert.True(Engine.FindAny("Garage_Buttons").activeSelf);
-        Assert.False(Engine.FindAny("Canvas_Garage").activeSelf);
-        Assert.True(Engine.FindAny("Canvas_Id_Net").activeSelf);
-        Assert.True(Engine.FindAny("Camera_Chouse_Level").activeSelf);
+        Assert.True(Play.Active("Garage_Buttons"));
+        Assert.False(Play.Active("Canvas_Garage"));
+        Assert.True(Play.Active("Canvas_Id_Net"));
+        Assert.True(Play.Active("Camera_Chouse_Level"));
     }
 
     [Fact]
@@ -125,7 +125,7 @@ public class GarageTests
         Assert.Contains("User logged in: Nickname Gus", printed);
         Assert.Contains("Posted Profile picture successfully", printed);
         Assert.Null(Camera.main.targetTexture);
-        Assert.False(Engine.FindAny("Canvas_Blockraycast").activeSelf);
+        Assert.False(Play.Active("Canvas_Blockraycast"));
     }
 
     [Fact]
@@ -136,6 +136,6 @@ public class GarageTests
         string printed = Play.Do("send Canvas_Garage PostScreenshot", "wait 0.1");
         Assert.DoesNotContain("Posted", printed);
         Assert.DoesNotContain("Posting", printed);
-        Assert.False(Engine.FindAny("Canvas_Blockraycast").activeSelf);
+        Assert.False(Play.Active("Canvas_Blockraycast"));
     }
 }

@@ -72,13 +72,13 @@ public class MenuTests
     {
         Play.Start();
         Play.Do("wait 1");
-        Assert.False(Engine.FindAny("Canvas_Blacklist").activeSelf);
+        Assert.False(Play.Active("Canvas_Blacklist"));
         Play.Start(prepare: () => Idnet.SiteBlacklisted = true);
         Play.Do("wait 1");
-        Assert.True(Engine.FindAny("Canvas_Blacklist").activeSelf);
-        Assert.False(Engine.FindAny("Canvas_Start_Game").activeSelf);
-        Assert.False(Engine.FindAny("Canvas_Chouse_Level").activeSelf);
-        Assert.False(Engine.FindAny("Canvas_Garage").activeSelf);
+        Assert.True(Play.Active("Canvas_Blacklist"));
+        Assert.False(Play.Active("Canvas_Start_Game"));
+        Assert.False(Play.Active("Canvas_Chouse_Level"));
+        Assert.False(Play.Active("Canvas_Garage"));
     }
 
     [Fact]
@@ -98,18 +98,18 @@ public class MenuTests
     {
         Play.Start("Bob");
         Assert.Equal("Online save", Play.Text("Text_Online_Or_Nickname"));
-        Assert.False(Engine.FindAny("Button_Exit_Account").activeSelf);
+        Assert.False(Play.Active("Button_Exit_Account"));
         Play.Do("send Canvas_Id_Net Image_Online_Save", "send Canvas_Id_Net Update_info");
         Assert.Equal("Bob", Play.Text("Text_Online_Or_Nickname"));
-        Assert.True(Engine.FindAny("Button_Exit_Account").activeSelf);
+        Assert.True(Play.Active("Button_Exit_Account"));
         Play.Do("send Canvas_Id_Net Image_Online_Save");
-        Assert.True(Engine.FindAny("Panel_Cover").activeSelf);
+        Assert.True(Play.Active("Panel_Cover"));
         Play.Do("send Canvas_Id_Net Read_Leaderboard_all_stars");
         Assert.InRange(Idnet.I.Scores("All stars").Single().Value, 1001, 2000);
         Play.Do("send Canvas_Id_Net exit_account");
         Assert.False(Idnet.User.LoggedIn());
         Assert.Equal("Online save", Play.Text("Text_Online_Or_Nickname"));
-        Assert.False(Engine.FindAny("Button_Exit_Account").activeSelf);
+        Assert.False(Play.Active("Button_Exit_Account"));
     }
 
     [Fact]
@@ -121,7 +121,7 @@ public class MenuTests
         Assert.False(Idnet.User.LoggedIn());
         Assert.Equal("Online save", Play.Text("Text_Online_Or_Nickname"));
         Play.Do("send Canvas_Id_Net Image_Offline_Save", "send Canvas_Id_Net Image_ID_NET_Pointer_Enter");
-        Assert.True(Engine.FindAny("Panel_Cover").activeSelf);
+        Assert.True(Play.Active("Panel_Cover"));
         Assert.Equal(new Vector3(1.2f, 0.53f, 1.2f), Engine.FindAny("Image_Id_Net").transform.localScale);
     }
 
@@ -129,9 +129,9 @@ public class MenuTests
     public void Level_choice_opens_unlocked_levels_through_the_preloader()
     {
         Play.Start(prepare: () => PlayerPrefs.SetInt("Levels_open_car1", 3));
-        Assert.False(Engine.FindAny("Lock_Car1_Level3").activeSelf);
-        Assert.True(Engine.FindAny("Lock_Car1_Level4").activeSelf);
-        Assert.True(Engine.FindAny("Lock_Car2_Level2").activeSelf);
+        Assert.False(Play.Active("Lock_Car1_Level3"));
+        Assert.True(Play.Active("Lock_Car1_Level4"));
+        Assert.True(Play.Active("Lock_Car2_Level2"));
         Play.Do("send Canvas_Chouse_Level button_Level4_Car1", "send Canvas_Chouse_Level button_Level2_Car2", "wait 0.1");
         Assert.Equal("Garage", Application.loadedLevelName);
         string printed = Play.Do("send Canvas_Chouse_Level button_Level3_Car1", "wait 0.1");
@@ -147,21 +147,21 @@ public class MenuTests
         Play.Start();
         Assert.Equal(yellow, Play.Get<Image>("Button_Page1").color);
         Play.Do("send Canvas_Chouse_Level Button_Chouse_Panel_Level2");
-        Assert.True(Engine.FindAny("Panel_Levels_Car2").activeSelf);
-        Assert.False(Engine.FindAny("Panel_Levels_Car1").activeSelf);
+        Assert.True(Play.Active("Panel_Levels_Car2"));
+        Assert.False(Play.Active("Panel_Levels_Car1"));
         Assert.Equal(yellow, Play.Get<Image>("Button_Car2").color);
         Assert.Equal(Color.white, Play.Get<Image>("Button_Page1").color);
         Play.Do("send Canvas_Chouse_Level Enter_Developer");
-        Assert.True(Engine.FindAny("Panel_Info_Developer").activeSelf);
-        Assert.False(Engine.FindAny("Developer_Off2").activeSelf);
+        Assert.True(Play.Active("Panel_Info_Developer"));
+        Assert.False(Play.Active("Developer_Off2"));
         Play.Do("send Canvas_Chouse_Level Exit_Developer");
-        Assert.True(Engine.FindAny("Developer_Off3").activeSelf);
-        Assert.False(Engine.FindAny("Developer_Off2").activeSelf);
+        Assert.True(Play.Active("Developer_Off3"));
+        Assert.False(Play.Active("Developer_Off2"));
 
         Play.Do("send Canvas_Chouse_Level button_Level1_Car1", "wait 0.1");
         Engine.LoadScene("Garage");
         Play.Do("wait 0.1");
-        Assert.True(Engine.FindAny("Panel_Levels_Car2").activeSelf);
+        Assert.True(Play.Active("Panel_Levels_Car2"));
     }
 
     [Fact]
@@ -169,16 +169,16 @@ public class MenuTests
     {
         Play.Start();
         Play.Do("send Canvas_Chouse_Level Button_Settings");
-        Assert.True(Engine.FindAny("Panel_Settings").activeSelf);
-        Assert.False(Engine.FindAny("Level_Choice_View").activeSelf);
+        Assert.True(Play.Active("Panel_Settings"));
+        Assert.False(Play.Active("Level_Choice_View"));
         Play.Do("send Canvas_Chouse_Level Button_Settings");
-        Assert.False(Engine.FindAny("Panel_Settings").activeSelf);
+        Assert.False(Play.Active("Panel_Settings"));
         Play.Do("send Canvas_Chouse_Level Button_Garage");
-        Assert.True(Engine.FindAny("Canvas_Garage").activeSelf);
-        Assert.True(Engine.FindAny("Camera_Garage").activeSelf);
-        Assert.False(Engine.FindAny("Canvas_Chouse_Level").activeSelf);
+        Assert.True(Play.Active("Canvas_Garage"));
+        Assert.True(Play.Active("Camera_Garage"));
+        Assert.False(Play.Active("Canvas_Chouse_Level"));
         Play.Do("send Canvas_Garage Button_Back_Chouse_Level");
-        Assert.True(Engine.FindAny("Canvas_Chouse_Level").activeSelf);
+        Assert.True(Play.Active("Canvas_Chouse_Level"));
         Assert.False(Engine.QuitRequested);
         Play.Do("send Canvas_Chouse_Level Exit");
         Assert.True(Engine.QuitRequested);
@@ -287,7 +287,7 @@ public class MenuTests
         Assert.Equal(3, Idnet.I.Scores("highscores").Single().Value);
         Assert.Equal(new[] { "Photos Of The Garage", "Table Of Records" }, Idnet.I.Unlocked().OrderBy(a => a));
         Assert.Contains("achievements: ", printed);
-        Assert.False(Engine.FindAny("Canvas_Blockraycast").activeSelf);
+        Assert.False(Play.Active("Canvas_Blockraycast"));
     }
 
     [Fact]

@@ -40,5 +40,7 @@ static class Play
 
     public static T Get<T>(string name) where T : Component { return Engine.FindAny(name).GetComponent<T>(); }
 
+    public static bool Active(string name) { return Engine.FindAny(name).activeSelf; }
+
     public static string Text(string name) { return Get<UnityEngine.UI.Text>(name).text; }
 }
