@@ -81,11 +81,12 @@ public class Check_Now_Car_For_Start_Level : MonoBehaviour {
 			ref_svetofor.player = car2.gameObject;
 			Check_Mat_Car ();
 		}
-		// For cars 3 and 4 only cars 1 and 2 are switched off; car3 and car4 are neither activated
-		// nor renamed here, so their active state comes from the scene.
 		if (dont_destroy.now_car == 3) {	 // вот первая проверка какая машина и вкл ту машину которую выбрал
 			car2.gameObject.SetActive (false);
 			car1.gameObject.SetActive (false);
+			car4.gameObject.SetActive (false);
+			car3.gameObject.SetActive (true);
+			car3.gameObject.name = "Player";
 
 			ref_camera.target = car3;
 			ref_svetofor.player = car3.gameObject;
@@ -95,6 +96,9 @@ public class Check_Now_Car_For_Start_Level : MonoBehaviour {
 		if (dont_destroy.now_car == 4) {	// вот первая проверка какая машина и вкл ту машину которую выбрал
 			car2.gameObject.SetActive (false);
 			car1.gameObject.SetActive (false);
+			car3.gameObject.SetActive (false);
+			car4.gameObject.SetActive (true);
+			car4.gameObject.name = "Player";
 
 			ref_camera.target = car4;
 			ref_svetofor.player = car4.gameObject;

@@ -1,9 +1,9 @@
 /*
- * The race scene that serves "LVL1" to "LVL12", built as the engine's scene would be: the two
- * player cars, the start light, the camera with the checkpoints, four rivals on their points with
- * a waypoint trigger and a brake zone, a NavMesh rival, the finish triggers and panels, the pause
- * canvas, the HUD, the cargo, coins, pickups and the dirt zone. The rivals' tags Mob1 to Mob4 and
- * the names below are the ones the scripts look up.
+ * The race scene that serves "LVL1" to "LVL12", built as the engine's scene would be: the four
+ * player cars (3 and 4 off until chosen), the start light, the camera with the checkpoints, four
+ * rivals on their points with a waypoint trigger and a brake zone, a NavMesh rival, the finish
+ * triggers and panels, the pause canvas, the HUD, the cargo, coins, pickups and the dirt zone.
+ * The rivals' tags Mob1 to Mob4 and the names below are the ones the scripts look up.
  */
 using System.Linq;
 using UnityEngine;
@@ -71,7 +71,7 @@ public static class RaceScene
 
     static Car PlayerCar(int number, GameObject[] cells)
     {
-        GameObject go = Obj("Car" + number, null, true, "Player");
+        GameObject go = Obj("Car" + number, null, number <= 2, "Player");
         Add<Collider>(go);
         Add<Rigidbody>(go);
         CarSounds(go);
@@ -81,7 +81,7 @@ public static class RaceScene
         Add<ParticleSystem>(dirt).maxParticles = 0;
         Add<Dirt_Controll>(dirt);
         var car = Add<Car>(go);
-        Set(car, "_this_car" + number, true);
+        if (number <= 2) Set(car, "_this_car" + number, true);
         car.frontCols = Wheels(go, "", "FL", "FR");
         car.backCol = Wheels(go, "", "BL", "BR");
         car.dataFront = new Transform[2];
@@ -130,6 +130,7 @@ public static class RaceScene
 
         Car car1 = PlayerCar(1, cells);
         Car car2 = PlayerCar(2, cells);
+        Car car3 = PlayerCar(3, cells), car4 = PlayerCar(4, cells); // off until chosen
 
         // The camera follows the chosen car and keeps the player's checkpoints.
         GameObject camera = Obj("Main Camera", null, true, "MainCamera");
@@ -186,8 +187,12 @@ public static class RaceScene
         chosen.ref_svetofor = svetofor;
         chosen.car1 = car1.transform;
         chosen.car2 = car2.transform;
+        chosen.car3 = car3.transform;
+        chosen.car4 = car4.transform;
         chosen.mesh_car1 = Add<MeshRenderer>(Obj("Car1_Body", car1.gameObject));
         chosen.mesh_car2 = Add<MeshRenderer>(Obj("Car2_Body", car2.gameObject));
+        chosen.mesh_car3 = Add<MeshRenderer>(Obj("Car3_Body", car3.gameObject));
+        chosen.mesh_car4 = Add<MeshRenderer>(Obj("Car4_Body", car4.gameObject));
         for (int car = 1; car <= 4; car++)
             for (int paint = 1; paint <= 4; paint++) Set(chosen, "mat_car" + car + "_" + paint, Mats("car" + car + "_paint" + paint));
 
