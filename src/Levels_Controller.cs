@@ -536,14 +536,10 @@ public class Levels_Controller : MonoBehaviour
 
                     int all_count_stars = dont_destroy.all_count_stars;
                     Debug.Log("" + all_count_stars);
-                    // This branch posts to the "LEADERBOARD" table while the logged-in branch
-                    // above and Button_Highscore post to "highscores", so the score lands in a
-                    // different table depending on whether login was needed first.
-                    Idnet.I.PostHighscore(all_count_stars, "LEADERBOARD", null);
+                    Idnet.I.PostHighscore(all_count_stars, "highscores", null);
                     dont_destroy.Table_Of_Records();
-                    // Set again here because the leaderboard opens from inside the login callback;
-                    // line 494 then clears it right away, while the leaderboard window may still
-                    // be open.
+                    // Stays set while the leaderboard opened from this login callback is open; its
+                    // own callback clears it.
                     canvas_blockraycast.SetActive(true);
                     Idnet.I.Leaderboard((leaderboard, leaderboardException) =>  //Открытие Leaderboard с подтаблицами
                     {
@@ -551,7 +547,10 @@ public class Levels_Controller : MonoBehaviour
                         canvas_blockraycast.SetActive(false);
                     });
                 }
-                canvas_blockraycast.SetActive(false);
+                else
+                {
+                    canvas_blockraycast.SetActive(false);
+                }
             });
         }
     }

@@ -281,10 +281,11 @@ public class MenuTests
     public void Scores_and_achievements_go_to_id_net()
     {
         Play.Start("Eve", () => PlayerPrefs.SetInt("Save_level1_stars_car1", 3));
-        string printed = Play.Do("send Canvas_Chouse_Level Button_Submit_Score", "send Canvas_Chouse_Level Button_Highscore",
-            "send Canvas_Chouse_Level Button_Achievement", "send Canvas_Chouse_Level Button_Garage", "send Canvas_Garage Click_ScreenShoot");
-        Assert.Equal(3, Idnet.I.Scores("LEADERBOARD").Single().Value);
+        Play.Do("send Canvas_Chouse_Level Button_Submit_Score");
         Assert.Equal(3, Idnet.I.Scores("highscores").Single().Value);
+        Assert.Empty(Idnet.I.Scores("LEADERBOARD"));
+        string printed = Play.Do("send Canvas_Chouse_Level Button_Highscore",
+            "send Canvas_Chouse_Level Button_Achievement", "send Canvas_Chouse_Level Button_Garage", "send Canvas_Garage Click_ScreenShoot");
         Assert.Equal(new[] { "Photos Of The Garage", "Table Of Records" }, Idnet.I.Unlocked().OrderBy(a => a));
         Assert.Contains("achievements: ", printed);
         Assert.False(Play.Active("Canvas_Blockraycast"));
