@@ -248,7 +248,6 @@ public class Mob_AI_Car : MonoBehaviour
 
                         backgas = true;
                         Back_Gas();
-                        timer_down_gas += 1 * Time.deltaTime;
                     }
                 }
 
