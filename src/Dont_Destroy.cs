@@ -940,6 +940,7 @@ public void Convert_Data()
 						level12_stars_car2 = keyValuePair.Value.Online_level12_stars_car2;
 
 						count_lost_goods = keyValuePair.Value.Online_count_lost_goods;
+						Convert_Data();
 						Debug.Log("Save retrieved values to playerprefs and hence load the game level");
 					}
 				}

@@ -58,9 +58,11 @@ public class MenuTests
         Play.Do("send Canvas_Id_Net Image_Online_Save");
         Play.State.money = 40;
         Play.State.level3_stars_car2 = 2;
+        Play.State.car1_now_speed_modul = 2;
         Play.State.Online_Save();
-        Play.State.money = 0;
+        Play.State.money = Play.State.car1_now_speed_modul = 0;
         Play.Do("wait 2");
+        Assert.Equal(55, Play.State.car1_max_speed);
         Assert.Equal("Hello Ann", Play.Text("Text_Nick_Name"));
         Assert.Equal("Coins: 40", Play.Text("Text_Online_Coins"));
         Assert.Equal("Game stars: 2/72", Play.Text("Text_Online_Stars"));
