@@ -834,9 +834,9 @@ public class Car : MonoBehaviour
                         }
 
                     }
-                    else if (!brakeButton)
+                    else
                     {
-                        if (_bool_drift)
+                        if (!brakeButton && _bool_drift)
                         {
                             _bool_drift = false;
                         }
@@ -848,9 +848,9 @@ public class Car : MonoBehaviour
 
             //*Cell_Speed зарядки*
 
-            if (speedometer > 4 & speedometer < 10)//прибавление зарядов при возростании скорости машины
+            if (speedometer < 10)//прибавление зарядов при возростании скорости машины
             {
-                cell_speed[0].SetActive(true);
+                cell_speed[0].SetActive(speedometer > 4);
                 cell_speed[1].SetActive(false);
                 cell_speed[2].SetActive(false);
                 cell_speed[3].SetActive(false);
