@@ -161,10 +161,13 @@ void Awake()
 			// Performance values are derived from the upgrade levels loaded in Awake, so this call
 			// must come after loading.
 			Convert_Data();
-			// This achievement is set on every start. Setting one that is already unlocked leaves
-			// it unlocked.
-			SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_1");
-			SteamUserStats.StoreStats();
+			// This achievement is set on every start, once Steam has initialized as in Awake.
+			// Setting one that is already unlocked leaves it unlocked.
+			if (SteamManager.Initialized)
+			{
+				SteamUserStats.SetAchievement("NEW_ACHIEVEMENT_1_1");
+				SteamUserStats.StoreStats();
+			}
 	}
 
 	void Update () 

@@ -56,6 +56,7 @@ public class IdnetPostPicture : MonoBehaviour {
 		RenderTexture.active =null;
 		Destroy(rt);
 		byte[] bytes = screenShot.EncodeToJPG();
+		Destroy(screenShot);
 		Debug.Log ("Screen.width " + Screen.width);
 		Debug.Log ("Screen.height " + Screen.height);
 		WWWForm form = new WWWForm();

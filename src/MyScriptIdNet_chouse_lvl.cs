@@ -19,7 +19,7 @@ public class MyScriptIdNet_chouse_lvl : MonoBehaviour {
 	public void Image_ID_NET ()
 	{
 		// Opens the site in a new browser tab.
-		Application.ExternalCall("window.open('http://id.net','_blank')");
+		Application.ExternalCall("window.open", "http://id.net", "_blank");
 	
 	}
 	public void Image_ID_NET_Pointer_Enter ()
