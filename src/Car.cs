@@ -475,11 +475,11 @@ public class Car : MonoBehaviour
             // then rounded to a whole number. For example, 600 rpm on a 0.37 radius wheel gives
             // 222 / 3.704 ≈ 59.9, which rounds to 60. The value is negative when the wheel turns
             // backwards.
-            real_speedometer = Mathf.Round((float)backCol[0].rpm * (float)backCol[0].radius / 3.704f);//данные с заднего левого колесса машины
+            real_speedometer = Mathf.Round(backCol[0].rpm * backCol[0].radius / 3.704f);//данные с заднего левого колесса машины
             // The gauge, the speed limits and the charge cells all use this absolute value. The
             // signed value above is still needed to tell forward motion from reverse.
             speedometer = Mathf.Abs(real_speedometer);
-            _text_speed.text = string.Empty + speedometer;
+            _text_speed.text = "" + speedometer;
             _brakeTorque_0 = frontCols[0].brakeTorque;//сила торможения переднего колеса машины
 
             if (_this_car1)
@@ -1286,7 +1286,7 @@ public class Car : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         time_stopwach++;
-        text_stopwatch.text = string.Empty + time_stopwach + "sec"; //время заезда
+        text_stopwatch.text = "" + time_stopwach + "sec"; //время заезда
 
         if (!stop_stopwach)
         {

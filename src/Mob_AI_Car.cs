@@ -126,7 +126,7 @@ public class Mob_AI_Car : MonoBehaviour
         
             // Signed speed from the first rear wheel. For example, rpm 300 with radius 0.5 gives
             // 150 / 3.704 ≈ 40.5, which rounds to 40.
-            real_speedometer = Mathf.Round((float) ((backCol[0].rpm * backCol[0].radius / 3.704f)));
+            real_speedometer = Mathf.Round(backCol[0].rpm * backCol[0].radius / 3.704f);
             speedometer = Mathf.Abs(real_speedometer);
 
             _brakeTorque_0 = frontCols[0].brakeTorque;
