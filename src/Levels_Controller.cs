@@ -458,7 +458,7 @@ public class Levels_Controller : MonoBehaviour
         canvas_blockraycast.SetActive(true);
         Idnet.I.Leaderboard((leaderboard, leaderboardException) =>  //Открытие Leaderboard с подтаблицами
         {
-            Debug.Log($"Achievement Gui window closed");
+            Debug.Log("Achievement Gui window closed");
             canvas_blockraycast.SetActive(false);
         });
     }
@@ -467,7 +467,7 @@ public class Levels_Controller : MonoBehaviour
         canvas_blockraycast.SetActive(true);
         Idnet.I.ListAchievements(listAchievementException =>
         {
-            Debug.Log($"Achievement Gui window closed");
+            Debug.Log("Achievement Gui window closed");
             canvas_blockraycast.SetActive(false);
         });
             
@@ -520,7 +520,7 @@ public class Levels_Controller : MonoBehaviour
             canvas_blockraycast.SetActive(true);
             Idnet.I.Leaderboard((leaderboard, leaderboardException) =>  //Открытие Leaderboard с подтаблицами
             {
-                Debug.Log($"Achievement Gui window closed");
+                Debug.Log("Achievement Gui window closed");
                 canvas_blockraycast.SetActive(false);
             });
         }
@@ -543,7 +543,7 @@ public class Levels_Controller : MonoBehaviour
                     canvas_blockraycast.SetActive(true);
                     Idnet.I.Leaderboard((leaderboard, leaderboardException) =>  //Открытие Leaderboard с подтаблицами
                     {
-                        Debug.Log($"Achievement Gui window closed");
+                        Debug.Log("Achievement Gui window closed");
                         canvas_blockraycast.SetActive(false);
                     });
                 }
